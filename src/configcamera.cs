@@ -1,0 +1,15 @@
+using UnityEngine;
+
+[System.Serializable]
+public partial class configcamera : MonoBehaviour{
+
+	void  Start (){
+		x=1280;
+		y=800;
+		// Forces the camera aspect from x and y set just above, whatever the device screen is.
+		Camera.main.aspect = x/y;
+	}
+
+	void  Update (){
+	}
+}

@@ -1,0 +1,19 @@
+//impactoplayer
+using UnityEngine;
+
+[System.Serializable]
+public partial class impact : MonoBehaviour {
+	void  Start (){
+		i=x;
+	}
+
+	void  Update (){
+	}
+
+	/// <summary>
+	/// Only contacts with nonzero relative speed count; the shared count sets opponent speed.
+	/// </summary>
+	void  OnCollisionEnter2D ( Collision2D hit ){
+		if(hit.relativeVelocity.magnitude >=0.001f)x++;
+	}
+}
