@@ -3,6 +3,12 @@ using UnityEngine.UI;
 
 [System.Serializable]
 public partial class Vida : MonoBehaviour {
+	public static bool perdeu;
+	public Transform rayinipassa, rayfimpassa;
+	public GameObject vid, vid2, txt, painelgo;
+	public bool passou;
+	public int score, scorefinal, maiortopscore;
+	public float topscore;
 	void  Start (){
 		perdeu=false;
 	}

@@ -2,6 +2,7 @@ using UnityEngine;
 
 [System.Serializable]
 public partial class configcamera : MonoBehaviour{
+	public float x, y;
 
 	void  Start (){
 		x=1280;

@@ -3,6 +3,8 @@ using UnityEngine;
 
 [System.Serializable]
 public partial class impact : MonoBehaviour {
+	public static int x;
+	public int i;
 	void  Start (){
 		i=x;
 	}

@@ -2,6 +2,12 @@ using UnityEngine;
 
 [System.Serializable]
 public partial class lado : MonoBehaviour{
+	public GameObject player, botap;
+	public Animator anim;
+	public int nbTouches, i;
+	public Touch touch;
+	public TouchPhase phase;
+	public Vector2 fp, lp;
 	void  Start (){
 	}
 	

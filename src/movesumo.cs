@@ -2,6 +2,8 @@ using UnityEngine;
 
 [System.Serializable]
 public partial class movesumo : MonoBehaviour{
+	public GameObject player;
+	public float muda;
 	void  Start (){
 		muda=0.248811f;
 	}

@@ -2,6 +2,8 @@ using UnityEngine;
 
 [System.Serializable]
 public partial class splash : MonoBehaviour {
+	public float starttime, timecount;
+	public int sec;
 	void  Start (){
 		starttime=Time.time;
 	}
