@@ -11,6 +11,7 @@ public partial class Vida : MonoBehaviour {
 	public float topscore;
 	void  Start (){
 		perdeu=false;
+		maiortopscore=PlayerPrefs.GetInt("topscore");
 	}
 
 	void  Update (){
@@ -41,6 +42,7 @@ public partial class Vida : MonoBehaviour {
 		if(vid.transform.localScale.x<=-0.0001f){
 			txt.active=true;
 			vid2.SetActive(false);
+			scorefinal=impact.x;
 			if(scorefinal>maiortopscore)PlayerPrefs.SetInt("topscore",scorefinal);
 			perdeu=true;
 			painelgo.SetActive(true);
