@@ -50,7 +50,7 @@ public static class Host {
 		if (w[0] == "click") GameObject.Find(w[1])?.SendMessage("OnMouseDown");
 		if (w[0] == "hit") GameObject.Find("player")?.SendMessage("OnCollisionEnter2D", new Collision2D { relativeVelocity = new Vector2(float.Parse(w[1]), 0) });
 		for (int n = int.TryParse(w[0], out var count) ? count : 1; n > 0; n--) Frame();
-		return $"{level} hits={impact.x} golpe={GameObject.Find("player")?.GetComponent<Animator>().GetBool("golpe")} perdeu={Vida.perdeu} best={PlayerPrefs.GetInt("topscore")} aspect={Camera.main.aspect} "
+		return $"{level} hits={impact.hits} golpe={GameObject.Find("player")?.GetComponent<Animator>().GetBool("golpe")} perdeu={Vida.perdeu} best={PlayerPrefs.GetInt("topscore")} aspect={Camera.main.aspect} "
 			+ string.Join(" ", GameObject.all.Where(o => o.active).Select(o => $"{o.name}({o.transform.position.x:0.##},{o.transform.localScale.x:0.##})"));
 	}
 

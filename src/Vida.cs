@@ -42,7 +42,7 @@ public partial class Vida : MonoBehaviour {
 		if(vid.transform.localScale.x<=-0.0001f){
 			txt.active=true;
 			vid2.SetActive(false);
-			scorefinal=impact.x;
+			scorefinal=impact.hits;
 			if(scorefinal>maiortopscore)PlayerPrefs.SetInt("topscore",scorefinal);
 			perdeu=true;
 			painelgo.SetActive(true);

@@ -12,6 +12,6 @@ public class entrar3 : MonoBehaviour{
 	/// Resets the shared hit count, which returns opponents to their slowest speed tier.
 	/// </summary>
 	void  OnMouseDown (){
-		impact.x=0;
+		impact.hits=0;
 	}
 }

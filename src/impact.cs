@@ -3,10 +3,10 @@ using UnityEngine;
 
 [System.Serializable]
 public partial class impact : MonoBehaviour {
-	public static int x;
+	public static int hits;
 	public int i;
 	void  Start (){
-		i=x;
+		i=hits;
 	}
 
 	void  Update (){
@@ -16,6 +16,6 @@ public partial class impact : MonoBehaviour {
 	/// Only contacts with nonzero relative speed count; the shared count sets opponent speed.
 	/// </summary>
 	void  OnCollisionEnter2D ( Collision2D hit ){
-		if(hit.relativeVelocity.magnitude >=0.001f)x++;
+		if(hit.relativeVelocity.magnitude >=0.001f)hits++;
 	}
 }

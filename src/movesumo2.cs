@@ -15,22 +15,22 @@ public partial class movesumo2 : MonoBehaviour{
 		player.transform.localScale=escala;
 		// Same cumulative tiers as movesumo, moving right. At 6 to 24 hits the step is 0.07; at 25
 		// it is 0.15; from 50 it is 0.24.
-		if(impact.x<=5&&Vida.perdeu==false){
+		if(impact.hits<=5&&Vida.perdeu==false){
 			Vector3 pos=player.transform.position;
 			pos.x=  player.transform.position.x + 0.05f;
 			player.transform.position=pos;
 		}
-		if(impact.x>=6&&Vida.perdeu==false){
+		if(impact.hits>=6&&Vida.perdeu==false){
 			Vector3 pos=player.transform.position;
 			pos.x=  player.transform.position.x + 0.07f;
 			player.transform.position=pos;
 		}
-		if(impact.x>=25&&Vida.perdeu==false){
+		if(impact.hits>=25&&Vida.perdeu==false){
 			Vector3 pos=player.transform.position;
 			pos.x=  player.transform.position.x + 0.08f;
 			player.transform.position=pos;
 		}
-		if(impact.x>=50&&Vida.perdeu==false){
+		if(impact.hits>=50&&Vida.perdeu==false){
 			Vector3 pos=player.transform.position;
 			pos.x=  player.transform.position.x + 0.09f;
 			player.transform.position=pos;

@@ -6,7 +6,7 @@ public class GameTests {
 	static float X(string name) => GameObject.Find(name).transform.position.x;
 	static float Scale(string name) => GameObject.Find(name).transform.localScale.x;
 	static bool Golpe() => GameObject.Find("player").GetComponent<Animator>().GetBool("golpe");
-	static void Game(int hits) { impact.x = hits; Host.Load("tela1"); }
+	static void Game(int hits) { impact.hits = hits; Host.Load("tela1"); }
 
 	[Fact]
 	public void SplashShowsTheMenuAfterThreeSeconds() {
@@ -37,7 +37,7 @@ public class GameTests {
 		Game(3);
 		Host.Do("300");
 		Host.Do("click painelgo");
-		Assert.Equal(0, impact.x);
+		Assert.Equal(0, impact.hits);
 		Assert.False(Vida.perdeu);
 		Assert.Equal(8, X("sumo1"));
 	}
@@ -79,7 +79,7 @@ public class GameTests {
 		Game(0);
 		Host.Do("hit 2");
 		Host.Do("hit 0");
-		Assert.Equal(1, impact.x);
+		Assert.Equal(1, impact.hits);
 	}
 
 	[Fact]
