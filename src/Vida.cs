@@ -15,10 +15,10 @@ public partial class Vida : MonoBehaviour {
 	}
 
 	void  Update (){
-		Raycast3();
+		CheckPassLine();
 	}
 
-	void  Raycast3 (){
+	void  CheckPassLine (){
 		// The line is visible only in the Scene view; it marks the gap opponents must cross to
 		// count as passing.
 		Debug.DrawLine(rayinipassa.position,rayfimpassa.position,Color.red);
