@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 [System.Serializable]
-public partial class Vida : MonoBehaviour {
+public class Vida : MonoBehaviour {
 	public static bool perdeu;
 	public Transform rayinipassa, rayfimpassa;
 	public GameObject vid, vid2, txt, painelgo;

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 [System.Serializable]
-public partial class configcamera : MonoBehaviour{
+public class configcamera : MonoBehaviour{
 	public float x, y;
 
 	void  Start (){

@@ -2,7 +2,7 @@
 using UnityEngine;
 
 [System.Serializable]
-public partial class impact : MonoBehaviour {
+public class impact : MonoBehaviour {
 	public static int hits;
 	public int i;
 	void  Start (){

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 [System.Serializable]
-public partial class lado : MonoBehaviour{
+public class lado : MonoBehaviour{
 	public GameObject player, botap;
 	public Animator anim;
 	public int nbTouches, i;

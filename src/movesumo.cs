@@ -1,7 +1,7 @@
 using UnityEngine;
 
 [System.Serializable]
-public partial class movesumo : MonoBehaviour{
+public class movesumo : MonoBehaviour{
 	public GameObject player;
 	public float muda;
 	void  Start (){

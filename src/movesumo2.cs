@@ -1,7 +1,7 @@
 using UnityEngine;
 
 [System.Serializable]
-public partial class movesumo2 : MonoBehaviour{
+public class movesumo2 : MonoBehaviour{
 	public GameObject player;
 	public float muda;
 	void  Start (){

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 [System.Serializable]
-public partial class splash : MonoBehaviour {
+public class splash : MonoBehaviour {
 	public float starttime, timecount;
 	public int sec;
 	void  Start (){
